@@ -7,7 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
 using IxteFen.Properties;
 using System.Xml.Linq;
-using Privoza.ModbusIf;
+using static Privoza.ModbusIf;
 
 
 namespace IxteFen

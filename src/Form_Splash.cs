@@ -114,6 +114,9 @@ namespace IxteFen
         private void button_Cancel_Click(object sender, EventArgs e)
         {
             Application.Exit();
+            // Application.Exit ends only the splash's message loop; the main window and the poll
+            // thread would go on, so the process ends here.
+            Environment.Exit(0);
         }
 
         private void button_Continue_Click(object sender, EventArgs e)

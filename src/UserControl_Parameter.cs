@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Privoza.ModbusIf;
+using static Privoza.ModbusIf;
 
 namespace IxteFen
 {
@@ -278,6 +278,16 @@ namespace IxteFen
         public void Initialize(string name, string id, float value, float div, string unit, RegisterType type, ushort register, bool showCheckBoxes, string size, bool readOnly, bool ShowSetButton)
         {
             Initialize(name, id, value, div, unit, type, register, showCheckBoxes, size, readOnly, ShowSetButton, 0);
+        }
+
+        /// <summary>
+        /// The form GuiLoadAccordingToXmlFile calls with named arguments: panel shows the graph and
+        /// log boxes, Readable makes the value read-only, and textbox_width_long_with_label moves
+        /// the value right to leave room for a longer name.
+        /// </summary>
+        public void Initialize(string name, string id, float value, float div, string unit, RegisterType type, ushort register, bool panel, string Size, bool setButtonEnabled, int textbox_width_long_with_label = 0, bool Readable = false)
+        {
+            Initialize(name, id, value, div, unit, type, register, panel, Size, Readable, setButtonEnabled, textbox_width_long_with_label);
         }
 
         public void Initialize(string name, string id, float value, float div, string unit, RegisterType type, ushort register, bool showCheckBoxes, string size, bool readOnly, bool ShowSetButton, int ExtraTextSpace)

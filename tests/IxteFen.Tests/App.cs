@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static Privoza.ModbusIf;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxteFen.Tests
+{
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<App>
+    {
+    }
+
+    /// <summary>
+    /// The program as Program.Main joins it, on a UI thread of its own: the licence accepted at an
+    /// earlier start, a ConnectionHandler, then Form1 and its message loop. The device stand-in
+    /// answers at Port (stubs/run.sh). Tests act on the window through Invoke, as its events would.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        public const string Port = "/dev/ttyUSB0";
+        public static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ixtefen-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+        public Form1 Form;
+        private readonly Thread thread;
+
+        public App()
+        {
+            // Keeps the licence acceptance of whoever runs the tests out of reach.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            File.WriteAllText(AcceptanceFile, Properties.Resources.BuildDate);
+            Form1.Debug_QuickSplash = true;
+
+            var shown = new ManualResetEventSlim();
+            thread = new Thread(() =>
+            {
+                new ConnectionHandler();
+                Form = new Form1();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(shown.Wait(60000), "main window shown");
+        }
+
+        public static string AcceptanceFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxteFen.xml");
+
+        public void Dispose()
+        {
+            Form.BeginInvoke(new Action(Form.Close));
+            thread.Join(30000);
+        }
+
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+
+        public void Ui(Action a) => Form.Invoke(a);
+
+        public T Find<T>(string name) where T : Control => Ui(() => (T)Form.Controls.Find(name, true).Single());
+
+        public T Field<T>(string name) => Ui(() => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
+
+        public void Call(string method, params object[] args) => Ui(() => typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
+
+        public void Click(string name) => Ui(() => Find<Button>(name).PerformClick());
+
+        public string Log => Find<TextBox>("textBox_Messages").Text;
+
+        public void WaitFor(Func<bool> condition, string what, int milliseconds = 20000)
+        {
+            for (int waited = 0; !Ui(condition); waited += 50)
+            {
+                Assert.True(waited < milliseconds, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Clicks a button whose handler opens a modal dialog (MessageBox or Prompt), and hands the
+        /// dialog to answer, on the UI thread; returns the dialog's text.
+        /// </summary>
+        public string ClickAndAnswer(string name, Action<Form> answer) => Answer(() => Find<Button>(name).PerformClick(), answer);
+
+        public string Answer(Action open, Action<Form> answer)
+        {
+            Form.BeginInvoke(open);
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)) != null, "a dialog");
+            string text = Ui(() => dialog.Text + ": " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+            Ui(() => answer(dialog));
+            Ui(() => { });
+            return text;
+        }
+
+        public static Action<Form> Press(string button) =>
+            dialog => dialog.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
+
+        public static Action<Form> Type(string text, string button = "Ok") =>
+            dialog => { dialog.Controls.OfType<TextBox>().Single().Text = text; Press(button)(dialog); };
+
+        public bool Connected => Ui(() => ConnectionHandler.GetInstance().Connected());
+
+        /// <summary>
+        /// Connects from the Connection tab as a user would, if not connected yet.
+        /// </summary>
+        public void Connect(string slaveId = "1")
+        {
+            if (Connected)
+                return;
+            Ui(() =>
+            {
+                Find<ComboBox>("comboBox_COM_Port").SelectedItem = Port;
+                Find<TextBox>("textBox_SlaveID").Text = slaveId;
+                Find<TextBox>("tb_logfile_general").Text = Folder;
+            });
+            Click("button_Connect");
+            Ui(() => { });
+        }
+
+        public void Disconnect()
+        {
+            if (Connected)
+                Click("myButton_Disconnect");
+            Ui(() => { });
+        }
+
+        public void Tab(string button)
+        {
+            Click(button);
+        }
+
+        /// <summary>
+        /// Reads or writes a register of the device stand-in over the program's own link.
+        /// </summary>
+        public int Read(RegisterType type, ushort register) => Ui(() => (int)ConnectionHandler.GetInstance().modbus.Read(1, "16bit", type, register));
+
+        public void Write(ushort register, short value) => Ui(() => ConnectionHandler.GetInstance().modbus.Write(1, register, value));
+
+        public UserControl_Parameter Row(string panel, ushort register) =>
+            Ui(() => Find<Panel>(panel).Controls.Cast<UserControl_Parameter>().Single(p => p.register == register));
+
+        /// <summary>
+        /// Types into a row's value box, raising KeyUp as the keyboard would.
+        /// </summary>
+        public void TypeInto(UserControl_Parameter row, string text) => Ui(() =>
+        {
+            TextBox box = row.Get_TextBoxValue();
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+        });
+
+        /// <summary>
+        /// Picks a value in a combo as the user would, raising SelectionChangeCommitted.
+        /// </summary>
+        public void Choose(ComboBox combo, object value) => Ui(() =>
+        {
+            combo.SelectedValue = value;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        });
+
+        public ComboBox ValueCombo(UserControl_Parameter row) => Ui(() => (ComboBox)row.Controls.Find("comboBox_Value", false).Single());
+    }
+}
