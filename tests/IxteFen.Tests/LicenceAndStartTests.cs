@@ -45,8 +45,11 @@ namespace IxteFen.Tests
         {
             File.WriteAllText(App.AcceptanceFile, Properties.Resources.BuildDate);
             var watch = System.Diagnostics.Stopwatch.StartNew();
-            app.Ui(() => Form1.StartSplash());
-            Assert.InRange(watch.ElapsedMilliseconds, 400, 5000);
+            // On a thread of its own, as the splash runs its own message loop before the main one.
+            var splash = new System.Threading.Thread(Form1.StartSplash);
+            splash.Start();
+            Assert.True(splash.Join(5000), "splash closed");
+            Assert.True(watch.ElapsedMilliseconds >= 400);
         }
 
         [Fact]

@@ -1,0 +1,95 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Xunit;
+using static Privoza.ModbusIf;
+
+namespace IxteFen.Tests
+{
+    [Collection("App")]
+    public class ConnectionTests
+    {
+        private readonly App app;
+
+        public ConnectionTests(App app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void Connect_ReadsBasicParametersAndShowsDeviceTab()
+        {
+            app.Disconnect();
+            app.Connect();
+
+            Assert.EndsWith("(Connected)", app.Ui(() => app.Form.Text));
+            Assert.True(app.Ui(() => app.Find<Panel>("panel_Device").Visible));
+            Assert.Equal("12352024", ConnectionHandler.Serial);
+            Assert.Equal("UltraLink Controller FTCU", ConnectionHandler.DeviceName);
+            Assert.Equal("250", ConnectionHandler.NomSize);
+            Assert.Equal("4711", ConnectionHandler.InstallationID);
+            Assert.Equal("250 mm", app.Ui(() => app.Row("panel_DeviceInfo", 8).Controls.Find("label_Value", false)[0].Text));
+            Assert.Contains("Read by Modbus: Input '6', value: '0'", app.Log);
+        }
+
+        [Fact]
+        public void Connect_ToSilentSlaveId_StaysNotConnected()
+        {
+            app.Disconnect();
+            app.Connect("7");
+
+            Assert.False(app.Connected);
+            Assert.EndsWith("(Not Connected)", app.Ui(() => app.Form.Text));
+            Assert.True(app.Ui(() => app.Find<Panel>("panel_Connection").Visible));
+        }
+
+        [Fact]
+        public void WriteThenRead_RoundTrips_AndMissingAddressLogsSlaveError()
+        {
+            app.Connect();
+            var row = app.Row("panel_Conf_Set_Bus", 150);
+            app.Ui(() => ConnectionHandler.GetInstance().WriteParameterByModbus(row, 7f));
+            Assert.Equal(7f, app.Ui(() => ConnectionHandler.GetInstance().ReadParameterByModbus(row)));
+            app.Write(150, 2);
+
+            var missing = new UserControl_Parameter();
+            app.Ui(() => missing.Initialize("Missing", "MISSING", 0f, 1f, "", RegisterType.HoldingRegister, 999, false, "16bit", false, false));
+            app.Ui(() => ConnectionHandler.GetInstance().WriteParameterByModbus(missing, 1f));
+            Assert.Contains("ERROR: Could not write parameter by modbus: addr: '999', name: 'Missing', value: '1'. Is value out of limits?", app.Log);
+        }
+
+        [Fact]
+        public void Disconnect_ReturnsToConnectionTabWithSettingsUnlocked()
+        {
+            app.Connect();
+            Assert.False(app.Ui(() => app.Find<ComboBox>("comboBox_COM_Port").Enabled));
+
+            app.Click("myButton_Disconnect");
+            app.Ui(() => { });
+
+            Assert.False(app.Connected);
+            Assert.True(app.Ui(() => app.Find<Panel>("panel_Connection").Visible));
+            Assert.True(app.Ui(() => app.Find<ComboBox>("comboBox_COM_Port").Enabled));
+            Assert.True(app.Ui(() => app.Find<Button>("button_Connect").Enabled));
+        }
+
+        [Fact]
+        public void LinkLoss_IsFoundByPollThread()
+        {
+            app.Connect();
+            string device = Environment.GetEnvironmentVariable("DEVICE_PID");
+            Process.Start("kill", "-STOP " + device).WaitForExit();
+            try
+            {
+                app.WaitFor(() => app.Find<Panel>("panel_Connection").Visible, "the Connection tab", 60000);
+                Assert.False(app.Connected);
+            }
+            finally
+            {
+                Process.Start("kill", "-CONT " + device).WaitForExit();
+            }
+            app.Connect();
+            Assert.True(app.Connected);
+        }
+    }
+}
