@@ -81,21 +81,35 @@ namespace IxteFen.Tests
         }
 
         /// <summary>
-        /// Clicks a button whose handler opens a modal dialog (MessageBox or Prompt), and hands the
-        /// dialog to answer, on the UI thread; returns the dialog's text.
+        /// Clicks a button whose handler opens modal dialogs (MessageBox or Prompt) one after the
+        /// other, and hands each to its answer on the UI thread; returns the dialogs' texts.
         /// </summary>
-        public string ClickAndAnswer(string name, Action<Form> answer) => Answer(() => Find<Button>(name).PerformClick(), answer);
+        public string ClickAndAnswer(string name, params Action<Form>[] answers) => ClickAndAnswer(Find<Button>(name), answers);
 
-        public string Answer(Action open, Action<Form> answer)
+        public string ClickAndAnswer(Button button, params Action<Form>[] answers) => Answer(button.PerformClick, answers);
+
+        public string Answer(Action open, params Action<Form>[] answers)
         {
             Form.BeginInvoke(open);
+            string texts = "";
             Form dialog = null;
-            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)) != null, "a dialog");
-            string text = Ui(() => dialog.Text + ": " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
-            Ui(() => answer(dialog));
+            foreach (Action<Form> answer in answers)
+            {
+                Form previous = dialog;
+                WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != previous)) != null, "a dialog");
+                texts += Ui(() => DialogText(dialog)) + "\n";
+                Form.BeginInvoke(new Action(() => answer(dialog)));
+            }
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible), "the dialogs closed");
             Ui(() => { });
-            return text;
+            return texts;
         }
+
+        /// <summary>
+        /// A dialog's caption and texts; Mono's MessageBox draws its message, kept in msgbox_text.
+        /// </summary>
+        private static string DialogText(Form dialog) =>
+            dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
 
         public static Action<Form> Press(string button) =>
             dialog => dialog.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick();
@@ -137,9 +151,20 @@ namespace IxteFen.Tests
         /// <summary>
         /// Reads or writes a register of the device stand-in over the program's own link.
         /// </summary>
-        public int Read(RegisterType type, ushort register) => Ui(() => (int)ConnectionHandler.GetInstance().modbus.Read(1, "16bit", type, register));
+        public int Read(RegisterType type, ushort register, string size = "16bit") => Ui(() => (int)ConnectionHandler.GetInstance().modbus.Read(1, size, type, register));
+
+        public int Holding(ushort register, string size = "16bit") => Read(RegisterType.HoldingRegister, register, size);
 
         public void Write(ushort register, short value) => Ui(() => ConnectionHandler.GetInstance().modbus.Write(1, register, value));
+
+        public void Write(ushort register, int value) => Ui(() => ConnectionHandler.GetInstance().modbus.Write(1, register, value));
+
+        /// <summary>
+        /// A button inside the named control, as a user would click it there.
+        /// </summary>
+        public Button ButtonIn(string parent, string name) => Ui(() => (Button)Form.Controls.Find(parent, true).Single().Controls.Find(name, true).Single());
+
+        public Button ButtonIn(Control parent, string name) => Ui(() => (Button)parent.Controls.Find(name, true).Single());
 
         public UserControl_Parameter Row(string panel, ushort register) =>
             Ui(() => Find<Panel>(panel).Controls.Cast<UserControl_Parameter>().Single(p => p.register == register));
