@@ -69,7 +69,8 @@ namespace IxteFen
             this.myButton_MeasurementAndSimulation.Name = "myButton_MeasurementAndSimulation";
             this.myButton_MeasurementAndSimulation.Size = new System.Drawing.Size(200, 40);
             this.myButton_MeasurementAndSimulation.TabIndex = 3;
-            this.myButton_MeasurementAndSimulation.Text = "Measurement && simulation";
+            this.myButton_MeasurementAndSimulation.Text = "Measurement & simulation";
+            this.myButton_MeasurementAndSimulation.UseMnemonic = false;
             this.myButton_MeasurementAndSimulation.Click += new System.EventHandler(this.myButton_MeasurementAndSimulation_Click);
             // 
             // myButton_Support

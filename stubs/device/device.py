@@ -4,13 +4,15 @@ far end of a socat pty pair). It holds the input and holding registers of regist
 as the program names them (wire address + 1), and answers function codes 3, 4, 6 and 16 with
 CRC-16. An address it does not hold gets exception 2; another slave ID, an unknown function
 code or a bad CRC gets no answer.
-Writes change the table, so a later read returns the written value, and are printed.
+Writes change the table, so a later read returns the written value, and are printed. SIGHUP reads
+the table file again, to try the program on other register values.
 
 Usage: device.py SERIAL_DEVICE REGISTERS_JSON [SLAVE_ID]
 """
 import json
 import os
 import select
+import signal
 import sys
 import termios
 import tty
@@ -68,17 +70,27 @@ def answer(table, request):
     return list(request[:6])
 
 
+def load(table_file):
+    with open(table_file) as f:
+        return {kind: {n: v & 0xFFFF for n, v in regs.items()} for kind, regs in json.load(f).items()}
+
+
 def main():
     path, table_file = sys.argv[1], sys.argv[2]
     slave_id = int(sys.argv[3]) if len(sys.argv) > 3 else 1
-    with open(table_file) as f:
-        table = {kind: {n: v & 0xFFFF for n, v in regs.items()} for kind, regs in json.load(f).items()}
+    table = load(table_file)
+    reload = []
+    signal.signal(signal.SIGHUP, lambda *_: reload.append(True))
     fd = os.open(path, os.O_RDWR | os.O_NOCTTY)
     tty.setraw(fd)
     termios.tcflush(fd, termios.TCIOFLUSH)
     print("device stand-in: slave %d on %s" % (slave_id, path), flush=True)
     buf = b""
     while True:
+        if reload:
+            reload.clear()
+            table = load(table_file)
+            print("device stand-in: table read again", flush=True)
         # A pause longer than an RTU frame gap ends a partial frame.
         if not select.select([fd], [], [], 0.05)[0]:
             buf = b""

@@ -69,6 +69,8 @@ namespace IxteFen.Tests
 
         public void Click(string name) => Ui(() => Find<Button>(name).PerformClick());
 
+        public void Click(Button button) => Ui(() => button.PerformClick());
+
         public string Log => Find<TextBox>("textBox_Messages").Text;
 
         public void WaitFor(Func<bool> condition, string what, int milliseconds = 20000)
@@ -90,7 +92,8 @@ namespace IxteFen.Tests
 
         public string Answer(Action open, params Action<Form>[] answers)
         {
-            Form.BeginInvoke(open);
+            var done = new ManualResetEventSlim();
+            Form.BeginInvoke(new Action(() => { try { open(); } finally { done.Set(); } }));
             string texts = "";
             Form dialog = null;
             foreach (Action<Form> answer in answers)
@@ -100,8 +103,7 @@ namespace IxteFen.Tests
                 texts += Ui(() => DialogText(dialog)) + "\n";
                 Form.BeginInvoke(new Action(() => answer(dialog)));
             }
-            WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible), "the dialogs closed");
-            Ui(() => { });
+            Assert.True(done.Wait(20000), "the handler finished");
             return texts;
         }
 
@@ -178,6 +180,13 @@ namespace IxteFen.Tests
             box.Text = text;
             typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
         });
+
+        /// <summary>
+        /// Clicks a check box as the mouse would (Mono raises CheckStateChanged only then).
+        /// </summary>
+        public void Tick(CheckBox box) => Ui(() => Click(box));
+
+        public static void Click(CheckBox box) => typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
 
         /// <summary>
         /// Picks a value in a combo as the user would, raising SelectionChangeCommitted.

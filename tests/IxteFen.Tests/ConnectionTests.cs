@@ -52,9 +52,12 @@ namespace IxteFen.Tests
             Assert.Equal(7f, app.Ui(() => ConnectionHandler.GetInstance().ReadParameterByModbus(row)));
             app.Write(150, 2);
 
-            var missing = new UserControl_Parameter();
-            app.Ui(() => missing.Initialize("Missing", "MISSING", 0f, 1f, "", RegisterType.HoldingRegister, 999, false, "16bit", false, false));
-            app.Ui(() => ConnectionHandler.GetInstance().WriteParameterByModbus(missing, 1f));
+            app.Ui(() =>
+            {
+                var missing = new UserControl_Parameter();
+                missing.Initialize("Missing", "MISSING", 0f, 1f, "", RegisterType.HoldingRegister, 999, false, "16bit", false, false);
+                ConnectionHandler.GetInstance().WriteParameterByModbus(missing, 1f);
+            });
             Assert.Contains("ERROR: Could not write parameter by modbus: addr: '999', name: 'Missing', value: '1'. Is value out of limits?", app.Log);
         }
 

@@ -41,7 +41,7 @@ namespace IxteFen.Tests
             var row = app.Row("panel_DevDesignation", 50);
             app.TypeInto(row, "99");
 
-            app.ButtonIn(StoreButtons, "myButton_Cancel").PerformClick();
+            app.Click(app.ButtonIn(StoreButtons, "myButton_Cancel"));
 
             Assert.Equal("4711", app.Ui(() => row.Get_TextBoxValue().Text));
             Assert.Equal(Color.Black, app.Ui(() => row.Get_TextBoxValue().ForeColor));
@@ -79,7 +79,7 @@ namespace IxteFen.Tests
             Assert.True(app.Connected);
             Assert.Equal(1, app.Holding(1));
             Assert.Equal(0, app.Holding(83));
-            app.ButtonIn(StoreButtons, "myButton_Cancel").PerformClick();
+            app.Click(app.ButtonIn(StoreButtons, "myButton_Cancel"));
         }
 
         [Fact]
@@ -92,7 +92,7 @@ namespace IxteFen.Tests
 
             Assert.Contains("Store failed", error);
             Assert.Equal(4711, app.Holding(50, "32bit"));
-            app.ButtonIn(StoreButtons, "myButton_Cancel").PerformClick();
+            app.Click(app.ButtonIn(StoreButtons, "myButton_Cancel"));
         }
 
         [Fact]

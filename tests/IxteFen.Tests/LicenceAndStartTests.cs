@@ -55,6 +55,7 @@ namespace IxteFen.Tests
         [Fact]
         public void MainWindow_BuildsRowsFromConfigXml()
         {
+            app.Disconnect();
             var config = System.Xml.Linq.XDocument.Load("config.xml").Root.Elements().ToList();
             foreach (var (tab, panel) in new[] { ("DevInfo", "panel_DeviceInfo"), ("DevCommSet", "panel_DeviceCommSettings"), ("DevDesig", "panel_DevDesignation"), ("OnSite", "panel_OnSiteFlowTempCalib"), ("ConfCtrl", "panel_Conf_Ctrl"), ("ConfSetBus", "panel_Conf_Set_Bus"), ("ConfSetAnIn", "panel_Conf_Set_AnIn"), ("ConfSetAnOut1", "panel_Conf_Set_AnOut1"), ("ConfSetAnOut2", "panel_Conf_Set_AnOut2"), ("ReadData", "panel_ReadData") })
             {
@@ -63,6 +64,7 @@ namespace IxteFen.Tests
                 Assert.Equal(expected, app.Ui(() => app.Find<Panel>(panel).Controls.Cast<UserControl_Parameter>().Select(p => p.register).ToList()));
             }
             Assert.EndsWith("(Not Connected)", app.Ui(() => app.Form.Text));
+            Assert.True(app.Ui(() => app.Find<Panel>("panel_Connection").Visible));
         }
 
         [Fact]
@@ -74,6 +76,8 @@ namespace IxteFen.Tests
             config.Root.Add(new System.Xml.Linq.XElement(bad).WithAttribute("Type", "Coil").WithAttribute("ID", "BAD_TYPE"));
             string file = Path.Combine(App.Folder, "config-bad.xml");
             config.Save(file);
+            // The new rows are read at the next connect.
+            app.Disconnect();
             int rows = app.Ui(() => app.Find<Panel>("panel_Conf_Ctrl").Controls.Count);
 
             app.Ui(() =>
