@@ -16,7 +16,7 @@ namespace IxteFen.Tests
         }
 
         [Fact]
-        public void WithoutAcceptance_ContinueThenAccept_WritesBuildDate()
+        public void WithoutAcceptance_ContinueThenAccept_WritesBuildDate_DoubleClickForgetsIt()
         {
             app.Ui(() =>
             {
@@ -36,6 +36,10 @@ namespace IxteFen.Tests
 
                     accept.PerformClick();
                     Assert.Equal(Properties.Resources.BuildDate, File.ReadAllText(App.AcceptanceFile));
+
+                    // A double-click on the splash forgets the acceptance.
+                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(splash, new object[] { System.EventArgs.Empty });
+                    Assert.False(File.Exists(App.AcceptanceFile));
                 }
             });
         }
