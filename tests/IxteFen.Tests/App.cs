@@ -162,6 +162,18 @@ namespace IxteFen.Tests
         public void Write(ushort register, int value) => Ui(() => ConnectionHandler.GetInstance().modbus.Write(1, register, value));
 
         /// <summary>
+        /// Sets an input register in the device stand-in's table (its input section comes first)
+        /// and has the stand-in read the table again.
+        /// </summary>
+        public static void SetInputRegister(ushort register, int value)
+        {
+            string table = Environment.GetEnvironmentVariable("DEVICE_TABLE");
+            File.WriteAllText(table, new System.Text.RegularExpressions.Regex("\"" + register + "\": \\d+").Replace(File.ReadAllText(table), "\"" + register + "\": " + value, 1));
+            System.Diagnostics.Process.Start("kill", "-HUP " + Environment.GetEnvironmentVariable("DEVICE_PID")).WaitForExit();
+            Thread.Sleep(300);
+        }
+
+        /// <summary>
         /// A button inside the named control, as a user would click it there.
         /// </summary>
         public Button ButtonIn(string parent, string name) => Ui(() => (Button)Form.Controls.Find(parent, true).Single().Controls.Find(name, true).Single());

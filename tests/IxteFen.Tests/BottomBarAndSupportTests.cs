@@ -1,8 +1,5 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,13 +18,6 @@ namespace IxteFen.Tests
         }
 
         private string GeneralLog => File.ReadAllText(Path.Combine(App.Folder, ConnectionHandler.Serial + ".txt"));
-
-        private void SetAlarms(int alarms)
-        {
-            string table = Environment.GetEnvironmentVariable("DEVICE_TABLE");
-            File.WriteAllText(table, Regex.Replace(File.ReadAllText(table), "\"20\": \\d+", "\"20\": " + alarms));
-            Process.Start("kill", "-HUP " + Environment.GetEnvironmentVariable("DEVICE_PID")).WaitForExit();
-        }
 
         [Fact]
         public void Messages_AreShownAndWrittenToTheGeneralLogOfTheSerial()
@@ -81,17 +71,17 @@ namespace IxteFen.Tests
             app.WaitFor(() => alarms.Text == "No alarms", "no alarms");
             try
             {
-                SetAlarms(5);
+                App.SetInputRegister(UserControl_Bottom.AlarmRegister, 5);
                 app.WaitFor(() => alarms.Text == "Alarms: 0x0005", "the alarm");
 
                 app.Disconnect();
-                SetAlarms(0);
+                App.SetInputRegister(UserControl_Bottom.AlarmRegister, 0);
                 Thread.Sleep(2500);
                 Assert.Equal("Alarms: 0x0005", app.Ui(() => alarms.Text));
             }
             finally
             {
-                SetAlarms(0);
+                App.SetInputRegister(UserControl_Bottom.AlarmRegister, 0);
             }
             app.Connect();
             app.WaitFor(() => alarms.Text == "No alarms", "no alarms after connect");

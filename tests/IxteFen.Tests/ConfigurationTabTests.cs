@@ -1,9 +1,5 @@
-using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -155,10 +151,7 @@ namespace IxteFen.Tests
         {
             foreach (int type in new[] { 1, 2, 0 })
             {
-                string table = Environment.GetEnvironmentVariable("DEVICE_TABLE");
-                File.WriteAllText(table, Regex.Replace(File.ReadAllText(table), "\"6\": \\d+", "\"6\": " + type));
-                Process.Start("kill", "-HUP " + Environment.GetEnvironmentVariable("DEVICE_PID")).WaitForExit();
-                Thread.Sleep(300);
+                App.SetInputRegister(6, type);
                 app.Disconnect();
                 app.Connect();
 
