@@ -63,8 +63,6 @@ namespace IxteFen.Tests
 
         public T Find<T>(string name) where T : Control => Ui(() => (T)Form.Controls.Find(name, true).Single());
 
-        public T Field<T>(string name) => Ui(() => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
-
         public void Call(string method, params object[] args) => Ui(() => typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
 
         public void Click(string name) => Ui(() => Find<Button>(name).PerformClick());
@@ -143,11 +141,6 @@ namespace IxteFen.Tests
             if (Connected)
                 Click("myButton_Disconnect");
             Ui(() => { });
-        }
-
-        public void Tab(string button)
-        {
-            Click(button);
         }
 
         /// <summary>

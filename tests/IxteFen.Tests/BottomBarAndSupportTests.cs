@@ -107,7 +107,7 @@ namespace IxteFen.Tests
         [Fact]
         public void SupportTab_LicenceButtonOpensTheLicenceAgreement()
         {
-            app.Tab("myButton_Support");
+            app.Click("myButton_Support");
             Assert.True(app.Ui(() => app.Find<Panel>("panel_Support").Visible));
 
             app.Click(app.ButtonIn("userControl_Support1", "myButton_License"));

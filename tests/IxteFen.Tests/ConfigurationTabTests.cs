@@ -15,7 +15,7 @@ namespace IxteFen.Tests
         {
             this.app = app;
             app.Connect();
-            app.Tab("myButton_Configuration");
+            app.Click("myButton_Configuration");
         }
 
         private void Choose(string panel, ushort register, int value) => app.Choose(app.ValueCombo(app.Row(panel, register)), value);

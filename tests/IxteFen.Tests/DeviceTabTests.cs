@@ -15,7 +15,7 @@ namespace IxteFen.Tests
         {
             this.app = app;
             app.Connect();
-            app.Tab("myButton_Device");
+            app.Click("myButton_Device");
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace IxteFen.Tests
         {
             this.app = app;
             app.Connect();
-            app.Tab("myButton_MeasurementAndSimulation");
+            app.Click("myButton_MeasurementAndSimulation");
         }
 
         public void Dispose()
