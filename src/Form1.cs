@@ -327,6 +327,7 @@ namespace IxteFen
                     if (ucParm.Changed)
                     {
                         ucParm.CancelChangeValue();
+                        GuiShowHideParametersAccordingToSelectedVariable(ucParm);
                     }
                 }
             ((UserControl_StoreButton)sender).Enable(false);

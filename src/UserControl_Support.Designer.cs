@@ -33,7 +33,7 @@ namespace IxteFen
             // 
             this.myLabel_Support.AutoSize = true;
             this.myLabel_Support.Font = new System.Drawing.Font("Arial", 12F);
-            this.myLabel_Support.Location = new System.Drawing.Point(-3, 0);
+            this.myLabel_Support.Location = new System.Drawing.Point(0, 0);
             this.myLabel_Support.Name = "myLabel_Support";
             this.myLabel_Support.Size = new System.Drawing.Size(66, 18);
             this.myLabel_Support.TabIndex = 0;
@@ -41,10 +41,12 @@ namespace IxteFen
             // 
             // label_SupportText
             // 
+            this.label_SupportText.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.label_SupportText.Font = new System.Drawing.Font("Arial", 9.75F);
             this.label_SupportText.Location = new System.Drawing.Point(0, 33);
             this.label_SupportText.Name = "label_SupportText";
-            this.label_SupportText.Size = new System.Drawing.Size(300, 120);
+            this.label_SupportText.Size = new System.Drawing.Size(300, 150);
             this.label_SupportText.TabIndex = 1;
             this.label_SupportText.Text = "For questions about the UltraLink devices or this configuration tool, please fill in " +
     "the support form or contact Privoza Ventilation AB.\n\nWhen you contact support, please state the " +
@@ -53,7 +55,7 @@ namespace IxteFen
             // myButton_License
             // 
             this.myButton_License.Font = new System.Drawing.Font("Arial", 8.25F);
-            this.myButton_License.Location = new System.Drawing.Point(0, 170);
+            this.myButton_License.Location = new System.Drawing.Point(0, 190);
             this.myButton_License.Name = "myButton_License";
             this.myButton_License.Size = new System.Drawing.Size(160, 29);
             this.myButton_License.TabIndex = 2;

@@ -87,6 +87,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Add(series);
             return series;
         }
+
+        public new void Clear()
+        {
+            base.Clear();
+            chart.Invalidate();
+        }
     }
 
     public class Chart : Control, ISupportInitialize

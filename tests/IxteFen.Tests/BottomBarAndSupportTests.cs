@@ -17,51 +17,49 @@ namespace IxteFen.Tests
             app.Connect();
         }
 
-        private string GeneralLog => File.ReadAllText(Path.Combine(App.Folder, ConnectionHandler.Serial + ".txt"));
-
         [Fact]
-        public void Messages_AreShownAndWrittenToTheGeneralLogOfTheSerial()
+        public void ConnectMessages_AreShownAndWrittenToTheGeneralLog_DebugLinesOnlyToTheFile_NoneWithTheFileOff()
         {
-            app.Ui(() => UserControl_Bottom.Append("Message for the log"));
+            string generalLog = Path.Combine(App.Folder, ConnectionHandler.Serial + ".txt");
+            void Reconnect()
+            {
+                app.Disconnect();
+                File.Delete(generalLog);
+                app.Ui(() => app.Find<TextBox>("textBox_Messages").Clear());
+                app.Connect();
+            }
+            const string Read = "Read by Modbus: Holding '50', value: '4711'";
 
-            Assert.Contains("Message for the log", app.Log);
-            Assert.Contains("Message for the log", GeneralLog);
+            Reconnect();
+            Assert.Contains(Read, app.Log);
+            Assert.DoesNotContain("DEBUG:", app.Log);
+            Assert.Contains(Read, File.ReadAllText(generalLog));
+            Assert.Contains("DEBUG: GuiUpdateAllValues() BEGIN", File.ReadAllText(generalLog));
             Assert.Equal("UltraLink Controller FTCU, serial number 12352024, size 250 mm, designation 4711", app.Ui(() => app.Find<Label>("label_Connection").Text));
-        }
-
-        [Fact]
-        public void DebugMessages_AreShownOnlyWithDebugPrinting()
-        {
-            app.Ui(() => UserControl_Bottom.Append("DEBUG: hidden line"));
-            Assert.DoesNotContain("DEBUG: hidden line", app.Log);
 
             Form1.Debug_PrintDebugMessages = true;
             try
             {
-                app.Ui(() => UserControl_Bottom.Append("DEBUG: shown line"));
+                Reconnect();
             }
             finally
             {
                 Form1.Debug_PrintDebugMessages = false;
             }
-            Assert.Contains("DEBUG: shown line", app.Log);
-        }
+            Assert.Contains("DEBUG: GuiUpdateAllValues() BEGIN", app.Log);
 
-        [Fact]
-        public void GeneralLogCheckbox_TurnsTheFileOff()
-        {
             var box = app.Find<CheckBox>("checkBox_FileGeneralLog");
-            app.Ui(() => box.Checked = false);
+            app.Tick(box);
             try
             {
-                app.Ui(() => UserControl_Bottom.Append("Not for the file"));
+                Reconnect();
             }
             finally
             {
-                app.Ui(() => box.Checked = true);
+                app.Tick(box);
             }
-            Assert.Contains("Not for the file", app.Log);
-            Assert.DoesNotContain("Not for the file", GeneralLog);
+            Assert.Contains(Read, app.Log);
+            Assert.False(File.Exists(generalLog));
         }
 
         [Fact]

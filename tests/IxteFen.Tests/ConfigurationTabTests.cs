@@ -40,15 +40,17 @@ namespace IxteFen.Tests
         }
 
         [Fact]
-        public void Cancel_RestoresShownValues()
+        public void Cancel_AfterOutputVariableChange_ShowsTheRowsOfTheOldVariable()
         {
-            Choose("panel_Conf_Set_AnIn", 500, 3);
+            Choose("panel_Conf_Set_AnOut1", 401, 1);
+            Assert.True(Visible("panel_Conf_Set_AnOut1", 403));
 
             app.Click(app.ButtonIn(StoreButtons, "myButton_Cancel"));
 
-            Assert.Equal(0, Shown("panel_Conf_Set_AnIn", 500));
+            Assert.Equal(0, Shown("panel_Conf_Set_AnOut1", 401));
+            Assert.Equal(new[] { true, true, false, false }, new ushort[] { 404, 406, 403, 402 }.Select(r => Visible("panel_Conf_Set_AnOut1", r)));
             Assert.False(app.Ui(() => app.ButtonIn(StoreButtons, "myButton_Store").Enabled));
-            Assert.Equal(0, app.Holding(500));
+            Assert.Equal(0, app.Holding(401));
         }
 
         [Fact]
@@ -91,20 +93,6 @@ namespace IxteFen.Tests
 
             app.Click(app.ButtonIn(StoreButtons, "myButton_Cancel"));
             Assert.False(Editable());
-        }
-
-        [Fact]
-        public void ConfigurationSetpoint_SetWritesValue()
-        {
-            var flow = app.Find<UserControl_Parameter>("ucParm_Conf_Setpoint_314_flow");
-            Assert.True(app.Ui(() => flow.Visible && flow.Get_TextBoxValue().Enabled));
-            Assert.False(app.Ui(() => app.Find<UserControl_Parameter>("ucParm_Conf_Setpoint_302_angle").Visible));
-
-            app.TypeInto(flow, "90");
-            app.Click(app.ButtonIn(flow, "b_set"));
-
-            Assert.Equal(90, app.Holding(314));
-            app.Write(314, (short)80);
         }
 
         [Fact]

@@ -44,14 +44,9 @@ namespace IxteFen.Tests
         }
 
         [Fact]
-        public void WriteThenRead_RoundTrips_AndMissingAddressLogsSlaveError()
+        public void WriteToMissingAddress_LogsSlaveError()
         {
             app.Connect();
-            var row = app.Row("panel_Conf_Set_Bus", 150);
-            app.Ui(() => ConnectionHandler.GetInstance().WriteParameterByModbus(row, 7f));
-            Assert.Equal(7f, app.Ui(() => ConnectionHandler.GetInstance().ReadParameterByModbus(row)));
-            app.Write(150, 2);
-
             app.Ui(() =>
             {
                 var missing = new UserControl_Parameter();

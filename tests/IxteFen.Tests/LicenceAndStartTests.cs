@@ -82,7 +82,8 @@ namespace IxteFen.Tests
             config.Save(file);
             // The new rows are read at the next connect.
             app.Disconnect();
-            int rows = app.Ui(() => app.Find<Panel>("panel_Conf_Ctrl").Controls.Count);
+            // Both bad rows are copies of a DevInfo row: a row not skipped would land there.
+            int rows = app.Ui(() => app.Find<Panel>("panel_DeviceInfo").Controls.Count);
 
             app.Ui(() =>
             {
@@ -96,7 +97,7 @@ namespace IxteFen.Tests
 
             Assert.Contains("ERROR: Unknown Tab 'NoSuchTab'", app.Log);
             Assert.Contains("ERROR: Failed to parse parameter ID 'BAD_TYPE'. Type is not Holding nor Input but Coil", app.Log);
-            Assert.Equal(rows, app.Ui(() => app.Find<Panel>("panel_Conf_Ctrl").Controls.Count));
+            Assert.Equal(rows, app.Ui(() => app.Find<Panel>("panel_DeviceInfo").Controls.Count));
         }
     }
 
