@@ -183,7 +183,7 @@ namespace IxteFen.Tests
         {
             TextBox box = row.Get_TextBoxValue();
             box.Text = text;
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Raise(box, "OnKeyUp", new KeyEventArgs(Keys.Enter));
         });
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace IxteFen.Tests
         /// </summary>
         public void Tick(CheckBox box) => Ui(() => Click(box));
 
-        public static void Click(CheckBox box) => typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        public static void Click(CheckBox box) => Raise(box, "OnClick", EventArgs.Empty);
 
         /// <summary>
         /// Picks a value in a combo as the user would, raising SelectionChangeCommitted.
@@ -199,8 +199,14 @@ namespace IxteFen.Tests
         public void Choose(ComboBox combo, object value) => Ui(() =>
         {
             combo.SelectedValue = value;
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+            Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         });
+
+        /// <summary>
+        /// Raises a control's event as its input would, through the protected On... method.
+        /// </summary>
+        public static void Raise(Control control, string onEvent, EventArgs e) =>
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 
         public ComboBox ValueCombo(UserControl_Parameter row) => Ui(() => (ComboBox)row.Controls.Find("comboBox_Value", false).Single());
     }

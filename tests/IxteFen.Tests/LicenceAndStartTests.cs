@@ -38,7 +38,7 @@ namespace IxteFen.Tests
                     Assert.Equal(Properties.Resources.BuildDate, File.ReadAllText(App.AcceptanceFile));
 
                     // A double-click on the splash forgets the acceptance.
-                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(splash, new object[] { System.EventArgs.Empty });
+                    App.Raise(splash, "OnDoubleClick", System.EventArgs.Empty);
                     Assert.False(File.Exists(App.AcceptanceFile));
                 }
             });

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -39,8 +38,7 @@ namespace IxteFen.Tests
 
         private CheckBox Box(UserControl_Parameter row, string name) => app.Ui(() => (CheckBox)row.Controls.Find(name, false).Single());
 
-        private void DoubleClick(string label) => app.Ui(() =>
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Find<Label>(label), new object[] { EventArgs.Empty }));
+        private void DoubleClick(string label) => app.Ui(() => App.Raise(app.Find<Label>(label), "OnDoubleClick", EventArgs.Empty));
 
         [Fact]
         public void GraphChecked_PlotsReadValuesOnBothCharts_StopAndReset()
@@ -116,7 +114,7 @@ namespace IxteFen.Tests
             {
                 var unit = (ComboBox)lps.Controls.Find("comboBox_unit", false).Single();
                 unit.SelectedItem = "m3/h";
-                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unit, new object[] { EventArgs.Empty });
+                App.Raise(unit, "OnSelectionChangeCommitted", EventArgs.Empty);
             });
             Assert.True(app.Ui(() => !lps.Visible && m3h.Visible));
 
