@@ -306,6 +306,16 @@ namespace IxteFen
                         }
                     }
                 }
+                else
+                {
+                    // The port could not be opened (InitializePort has said why): back to
+                    // Disconnected, so that the next Connect tries again.
+                    connectionState = ConnectionState.Disconnected;
+                    if (ev_Disconnected != null)
+                    {
+                        ev_Disconnected(this, null);
+                    }
+                }
             }
         }
 
@@ -316,9 +326,10 @@ namespace IxteFen
         private static string GetInstallationID()
         {
             UserControl_Parameter instID = new UserControl_Parameter();
-            // Read as a 32-bit holding register at 50; the float result is turned into text.
+            // Read as a 32-bit holding register at 50; the float result is turned into whole-number
+            // text, exact up to 16777216.
             instID.Initialize("", "", 0f, 1f, "", Privoza.ModbusIf.RegisterType.HoldingRegister, 50, false, "32bit", false, false, 50);
-            return ConnectionHandler.GetInstance().ReadParameterByModbus(instID).ToString();
+            return ((double)ConnectionHandler.GetInstance().ReadParameterByModbus(instID)).ToString("F0");
         }
 
         /// <summary>
@@ -362,11 +373,11 @@ namespace IxteFen
             float fweek = ConnectionHandler.GetInstance().ReadParameterByModbus(paramWeek);
 
             string year = fyear.ToString();
-            string week = fweek.ToString();
+            string week = fweek.ToString().PadLeft(4, '0');
 
             // Digits of the week text are reordered 0,2,3,1 and the year is appended: week 1234
-            // and year 5678 give "13425678". Week text shorter than four characters, such as "-1"
-            // after a timeout, throws IndexOutOfRangeException.
+            // and year 5678 give "13425678". Week text is padded to four characters with leading
+            // zeros, so week 312 gives "0123" and "-1" after a timeout gives "0-10".
             string esn = week[0].ToString() + week[2].ToString() + week[3].ToString() + week[1].ToString() + year;
 
             return esn;

@@ -30,6 +30,7 @@ namespace IxteFen
                     throw new ArgumentException("value must be between 0 and 100");
                 }
                 opacity = value;
+                Invalidate();
             }
         }
 

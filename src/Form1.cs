@@ -1788,7 +1788,15 @@ namespace IxteFen
 
             GuiShowRegAddr(checkBox_ShowRegAddr.Checked);
             ShowConnecting(true);
-            ConnectionHandler.GetInstance().Connect(userControl_Modbus1.GetCOM_port(), userControl_Modbus1.GetBaud(), userControl_Modbus1.GetParity(), userControl_Modbus1.GetStopbit(), userControl_Modbus1.GetSlaveID());
+            try
+            {
+                ConnectionHandler.GetInstance().Connect(userControl_Modbus1.GetCOM_port(), userControl_Modbus1.GetBaud(), userControl_Modbus1.GetParity(), userControl_Modbus1.GetStopbit(), userControl_Modbus1.GetSlaveID());
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                ShowConnecting(false);
+                MessageBox.Show("Error: Modbus address is not within the range 0-255.");
+            }
         }
 
         private void Form1_SizeChanged(object sender, EventArgs e)

@@ -33,10 +33,13 @@ namespace IxteFen
                 base.OnPaint(pe);
                 // The clip rectangle is filled over the base paint, so the base text is covered
                 // before the gray text is centred on the control.
-                pe.Graphics.FillRectangle(new SolidBrush(ColorDisabledBackground), pe.ClipRectangle);
+                using (SolidBrush background = new SolidBrush(ColorDisabledBackground))
+                {
+                    pe.Graphics.FillRectangle(background, pe.ClipRectangle);
+                }
                 pe.Graphics.DrawString(this.Text,
                     this.Font,
-                    new SolidBrush(Color.DarkGray),
+                    Brushes.DarkGray,
                     (this.Width - pe.Graphics.MeasureString(this.Text, this.Font).Width) / 2,
                     (this.Height / 2) - (pe.Graphics.MeasureString(this.Text, this.Font).Height / 2));
             }

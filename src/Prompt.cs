@@ -42,6 +42,7 @@ namespace IxteFen
             // Read after the dialog closes, so the text is returned even on Cancel; callers must
             // check the result.
             entered_password = textBox.Text;
+            prompt.Dispose();
 
             return windowResult;
         }

@@ -56,8 +56,9 @@ namespace IxteFen
 
             try
             {
-                ushort alarms = (ushort)(short)connectionHandler.modbus.Read(connectionHandler.slaveID, "16bit", RegisterType.InputRegister, AlarmRegister);
-                label_Alarms.Text = (alarms == 0) ? "No alarms" : "Alarms: 0x" + alarms.ToString("X4");
+                float value = connectionHandler.modbus.Read(connectionHandler.slaveID, "16bit", RegisterType.InputRegister, AlarmRegister);
+                ushort alarms = (ushort)(short)value;
+                label_Alarms.Text = float.IsNaN(value) ? "Alarms: could not be read" : (alarms == 0) ? "No alarms" : "Alarms: 0x" + alarms.ToString("X4");
             }
             catch (TimeoutException)
             {

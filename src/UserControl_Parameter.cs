@@ -143,8 +143,9 @@ namespace IxteFen
                     break;
                 case ParamUnit.unit_id:
                     label_Unit.Text = "";
-                    // F0 rounds to a whole number: 12.6 shows as "13".
-                    textBox_Value.Text = FloatValue.ToString("F0");
+                    // F0 rounds to a whole number: 12.6 shows as "13". As a double, all digits of
+                    // an 8-digit ID show.
+                    textBox_Value.Text = ((double)FloatValue).ToString("F0");
                     break;
                 case ParamUnit.unit_protocol:
                     label_Unit.Text = "";
@@ -225,6 +226,7 @@ namespace IxteFen
                // The legend line is 3 px thick at y 10 and runs from x 0 to 26. The dash pattern
                // alternates dash and gap of equal length.
                e.Graphics.DrawLine(p, (int)0, 10, (int)(2.6*10), 10);
+               p.Dispose();
            }
         }
 

@@ -103,7 +103,7 @@ namespace Privoza
 
 
         /// <summary>
-        /// Returns true when the read completes without a timeout. Other exceptions from Read, such
+        /// Returns true when the read gives a value. Exceptions from Read other than a timeout, such
         /// as a null master, reach the caller.
         /// </summary>
         public bool Poll(byte slaveID, string size, RegisterType type, UInt16 register)
@@ -113,10 +113,9 @@ namespace Privoza
 
             try
             {
-                // The typed Read overloads turn serial, slave and format errors into an ErrorType,
-                // so only a timeout makes Poll return false.
-                Read(slaveID, size, type, register);
-                foundSlaveID = true;
+                // Read gives NaN when the typed Read overloads report a serial, slave or format
+                // error, so that and a timeout make Poll return false.
+                foundSlaveID = !float.IsNaN(Read(slaveID, size, type, register));
 
             }
             catch (System.TimeoutException)
@@ -143,8 +142,7 @@ namespace Privoza
 
             try
             {
-                Read(slaveID, size, type, register);
-                foundSlaveID = true;
+                foundSlaveID = !float.IsNaN(Read(slaveID, size, type, register));
 
             }
             catch (System.NotImplementedException)
@@ -200,17 +198,15 @@ namespace Privoza
             else if (size.Equals("16bit"))
             {
                 short temp = 0;
-                Read(slaveID, register, type, out temp);
-                // The ErrorType from the typed overloads is discarded here; a failed read yields
-                // NaN for Float and 0 for the integer sizes, which looks like a valid reading.
-                value = temp;
+                // A failed read yields NaN for every size, as the Float overload gives, and not a
+                // value that looks like a valid reading.
+                value = (Read(slaveID, register, type, out temp) == ErrorType.OK) ? temp : float.NaN;
 
             }
             else if (size.Equals("32bit"))
             {
                 int temp = 0;
-                Read(slaveID, register, type, out temp);
-                value = temp;
+                value = (Read(slaveID, register, type, out temp) == ErrorType.OK) ? temp : float.NaN;
 
             }
 
@@ -454,9 +450,7 @@ namespace Privoza
                 else
                 {
                     value = 0;
-                    // This failure path returns CouldNotWrite even though it is a read, unlike the
-                    // int and float overloads.
-                    retval = ErrorType.CouldNotWrite;
+                    retval = ErrorType.CouldNotRead;
                 }
             }
             catch (System.IO.IOException)
@@ -538,6 +532,12 @@ namespace Privoza
             else
             {
                 retval = ErrorType.InvalidType;
+            }
+
+            //Verify Parameters.
+            if ((retval == ErrorType.OK) && (address < 1))
+            {
+                retval = ErrorType.InvalidAddress;
             }
 
             // Write processed data to registers.

@@ -44,16 +44,69 @@ namespace IxteFen.Tests
         }
 
         [Fact]
-        public void WriteToMissingAddress_LogsSlaveError()
+        public void Connect_WithWeekOfThreeDigits_GivesSerialWithLeadingZero()
+        {
+            app.Disconnect();
+            App.SetInputRegister(5, 312);
+            try
+            {
+                app.Connect();
+                Assert.True(app.Connected);
+                Assert.Equal("01232024", ConnectionHandler.Serial);
+            }
+            finally
+            {
+                App.SetInputRegister(5, 1523);
+                app.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void Connect_WithModbusAddressNotANumberOrAbove255_ShowsErrorAndStaysOnConnectionTab()
+        {
+            app.Disconnect();
+            foreach (string slaveId in new[] { "abc", "256" })
+            {
+                app.Ui(() => app.Find<TextBox>("textBox_SlaveID").Text = slaveId);
+                string error = app.ClickAndAnswer("button_Connect", App.Press("OK"));
+
+                Assert.Contains("Modbus address is not within the range 0-255", error);
+                Assert.False(app.Connected);
+                Assert.True(app.Ui(() => app.Find<Panel>("panel_Connection").Visible && !app.Find<Panel>("panel_Connecting").Visible));
+            }
+            app.Connect();
+            Assert.True(app.Connected);
+        }
+
+        [Fact]
+        public void Connect_ToPortThatCannotBeOpened_ShowsErrorAndLetsConnectAgain()
+        {
+            app.Disconnect();
+            ComboBox ports = app.Find<ComboBox>("comboBox_COM_Port");
+            app.Ui(() => ports.SelectedIndex = ports.Items.Add("/dev/ttyUSB-unplugged"));
+            string error = app.ClickAndAnswer("button_Connect", App.Press("OK"));
+            app.Ui(() => ports.Items.Remove("/dev/ttyUSB-unplugged"));
+
+            Assert.Contains("Could not Open serial port", error);
+            Assert.Equal(ConnectionHandler.ConnectionState.Disconnected, app.Ui(() => ConnectionHandler.GetInstance().connectionState));
+            app.WaitFor(() => app.Find<Panel>("panel_Connection").Visible && !app.Find<Panel>("panel_Connecting").Visible, "the Connection tab");
+            app.Connect();
+            Assert.True(app.Connected);
+        }
+
+        [Fact]
+        public void MissingAddress_WriteLogsSlaveError_ReadGivesNaN()
         {
             app.Connect();
-            app.Ui(() =>
+            float read = app.Ui(() =>
             {
                 var missing = new UserControl_Parameter();
                 missing.Initialize("Missing", "MISSING", 0f, 1f, "", RegisterType.HoldingRegister, 999, false, "16bit", false, false);
                 ConnectionHandler.GetInstance().WriteParameterByModbus(missing, 1f);
+                return ConnectionHandler.GetInstance().ReadParameterByModbus(missing);
             });
             Assert.Contains("ERROR: Could not write parameter by modbus: addr: '999', name: 'Missing', value: '1'. Is value out of limits?", app.Log);
+            Assert.True(float.IsNaN(read));
         }
 
         [Fact]
