@@ -1183,8 +1183,8 @@ namespace IxteFen
                 if (OverrideSecToUpdate_sec == 0)
                 {
                     UserControl_Bottom.Append("Override function expected to be completed.");
-                    UserControl_Parameter ucParm_par350 = GuiGetParameter(panel_Conf_Set_Bus, RegisterType.HoldingRegister, 151);
-                    ucParm_par350.SetValueAndDivide(connectionHandler.ReadParameterByModbus(ucParm_par350));
+                    UserControl_Parameter ucParm_par151 = GuiGetParameter(panel_Conf_Set_Bus, RegisterType.HoldingRegister, 151);
+                    ucParm_par151.SetValueAndDivide(connectionHandler.ReadParameterByModbus(ucParm_par151));
                 }
             }
         }
