@@ -234,9 +234,9 @@ namespace IxteFen
         {
             if (show)
             {
-                // Type value 0 gets the 4x prefix and anything else 3x, as in Modbus reference
-                // notation. Register 350 with a non-zero type reads "3x350 Name".
-                label_Name.Text = ((Int32)type == 0 ? "4x": "3x") + register + " " + _Name;
+                // Holding registers get the 4x prefix and input registers 3x, as in Modbus
+                // reference notation. Input register 350 reads "3x350 Name".
+                label_Name.Text = (type == RegisterType.HoldingRegister ? "4x": "3x") + register + " " + _Name;
             }
             else
             {
@@ -584,7 +584,7 @@ namespace IxteFen
             toolTip1.ToolTipIcon = ToolTipIcon.None;
             toolTip1.IsBalloon = true;
             toolTip1.ShowAlways = true;
-            string tt = ((Int32)type == 0 ? "4x" : "3x") + register;
+            string tt = (type == RegisterType.HoldingRegister ? "4x" : "3x") + register;
             toolTip1.SetToolTip(label_Name, tt);
 
             if (showCheckBoxes)
