@@ -164,16 +164,16 @@ namespace IxteFen
                 {                    
                         // The cast drops the fraction toward zero: 12.7 writes 12 and -3.9 writes
                         // -3.
-                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, (short)(value));
+                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, (short)value);
                 }
                 else if (ucParm._Size.Equals("32bit"))
                 {                    
-                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, (int)(value));
+                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, (int)value);
                 }
                 else if (ucParm._Size.Equals("Float"))
                 {
                     
-                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, (value));
+                        ConnectionHandler.GetInstance().modbus.Write(ConnectionHandler.GetInstance().slaveID, ucParm.register, value);
                 }
             }
             catch (TimeoutException)

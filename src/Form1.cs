@@ -57,13 +57,13 @@ namespace IxteFen
 
             // Fixed parameters that are not in config.xml and are never placed on a panel. They
             // serve only for direct reads and writes.
-            ucParm_MCU_UNIQUE_ID_3.Initialize("", "MCU_UNIQUE_ID_3", 0f, 1f, "", RegisterType.InputRegister, (ushort)34, false, "32bit", false, false);
-            ucParm_DeviceReboot.Initialize("", "REBOOT", 0f, 1f, "", RegisterType.HoldingRegister, (ushort)83, false, "16bit", false, false);
-            ucParm_ANGLE_RECAL_START.Initialize("", "ANGLE_RECAL_START", 0f, 1f, "", RegisterType.HoldingRegister, (ushort)300, false, "16bit", false, false);
-            ucParm_DeviceResetToDefaultSettings.Initialize("", "FACTORY_RESET", 0f, 1f, "", RegisterType.HoldingRegister, (ushort)82, false, "16bit", false, false);
-            ucParm_OverrideFunctions.Initialize("", "OVERRIDE", 0f, 1f, "", RegisterType.HoldingRegister, (ushort)151, false, "16bit", false, false);
-            ucParm_SOFTWARE_VERSION.Initialize("", "SOFTWARE_VERSION", 0f, 1f, "", RegisterType.InputRegister, (ushort)2, false, "16bit", false, false);
-            ucParm_SOFTWARE_REVISION.Initialize("", "SOFTWARE_REVISION", 0f, 1f, "", RegisterType.InputRegister, (ushort)3, false, "16bit", false, false);
+            ucParm_MCU_UNIQUE_ID_3.Initialize("", "MCU_UNIQUE_ID_3", 0f, 1f, "", RegisterType.InputRegister, 34, false, "32bit", false, false);
+            ucParm_DeviceReboot.Initialize("", "REBOOT", 0f, 1f, "", RegisterType.HoldingRegister, 83, false, "16bit", false, false);
+            ucParm_ANGLE_RECAL_START.Initialize("", "ANGLE_RECAL_START", 0f, 1f, "", RegisterType.HoldingRegister, 300, false, "16bit", false, false);
+            ucParm_DeviceResetToDefaultSettings.Initialize("", "FACTORY_RESET", 0f, 1f, "", RegisterType.HoldingRegister, 82, false, "16bit", false, false);
+            ucParm_OverrideFunctions.Initialize("", "OVERRIDE", 0f, 1f, "", RegisterType.HoldingRegister, 151, false, "16bit", false, false);
+            ucParm_SOFTWARE_VERSION.Initialize("", "SOFTWARE_VERSION", 0f, 1f, "", RegisterType.InputRegister, 2, false, "16bit", false, false);
+            ucParm_SOFTWARE_REVISION.Initialize("", "SOFTWARE_REVISION", 0f, 1f, "", RegisterType.InputRegister, 3, false, "16bit", false, false);
 
             //GUI settings
             comboBox_UnitFlow.SelectedIndex = 0;

@@ -49,7 +49,7 @@ namespace IxteFen
         public string _Name;
         public string Group = "";
 
-        public float FloatValue = new float(); // float or int depending on size
+        public float FloatValue = 0f; // float or int depending on size
         public string StringValue; // for eternal ID string
         public string SelectedUnit = "";
         public float Div;
@@ -129,7 +129,7 @@ namespace IxteFen
                             // The value shown in m3/h is derived from FloatValue, which stays in
                             // l/s: 10 l/s shows as 36. Switching units never changes the stored
                             // number.
-                            textBox_Value.Text = (FloatValue * (float)3.6).ToString(FloatFormat);
+                            textBox_Value.Text = (FloatValue * 3.6f).ToString(FloatFormat);
                         }
                         else
                         {
@@ -218,14 +218,14 @@ namespace IxteFen
            base.OnPaint(e);
            if (color != Color.Transparent)
            {
-               Pen p = new Pen(color, (float)3.0);
+               Pen p = new Pen(color, 3f);
                if (dashed)
                {
-                   p.DashPattern = new float[] { (float)1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+                   p.DashPattern = new float[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
                }
                // The legend line is 3 px thick at y 10 and runs from x 0 to 26. The dash pattern
                // alternates dash and gap of equal length.
-               e.Graphics.DrawLine(p, (int)0, 10, (int)(2.6*10), 10);
+               e.Graphics.DrawLine(p, 0, 10, 26, 10);
                p.Dispose();
            }
         }
@@ -670,13 +670,13 @@ namespace IxteFen
                             // This undoes the display factor, so entered text always comes back in
                             // l/s: 36 m3/h gives 10. float.Parse follows the current culture and
                             // throws on empty or non-numeric text.
-                            f = float.Parse(textBox_Value.Text) / (float)3.6;
+                            f = float.Parse(textBox_Value.Text) / 3.6f;
                         }
                         else
                         {
                             // Only reached if flowUnit holds a value outside the enum. Returning 0
                             // keeps this path from parsing the text.
-                            f = (float)0;
+                            f = 0;
                         }
                 }
                 break;

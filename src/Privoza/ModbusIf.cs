@@ -510,8 +510,8 @@ namespace Privoza
                 // Splits the little-endian bytes from BitConverter into a high word first and a
                 // low word second. This mirrors the order used by Read, so 0x00010002 is sent as
                 // 0x0001, 0x0002.
-                convertData[0] = (UInt16)((UInt16)(temp[3] << 8) + (temp[2]));
-                convertData[1] = (UInt16)((UInt16)(temp[1] << 8) + (temp[0]));
+                convertData[0] = (UInt16)((temp[3] << 8) + temp[2]);
+                convertData[1] = (UInt16)((temp[1] << 8) + temp[0]);
             }
             else if (originalType.Equals(typeof(float)))
             {
@@ -521,8 +521,8 @@ namespace Privoza
                     convertData = new UInt16[2];
                     byte[] temp = System.BitConverter.GetBytes((float)data);
                     // Uses the same word order as the int case, so 1.0f is sent as 0x3F80, 0x0000.
-                    convertData[0] = (UInt16)((UInt16)(temp[3] << 8) + (temp[2]));
-                    convertData[1] = (UInt16)((UInt16)(temp[1] << 8) + (temp[0]));
+                    convertData[0] = (UInt16)((temp[3] << 8) + temp[2]);
+                    convertData[1] = (UInt16)((temp[1] << 8) + temp[0]);
                 }
                 else
                 {
