@@ -198,22 +198,15 @@ namespace IxteFen
         /// <returns>The value of the parameter.</returns>
         public float ReadParameterByModbus(UserControl_Parameter ucParm)
         {
-            string start;
-            string middle;
-            string end;
-            
             // Returned unchanged when the read times out.
             float tempValue = -1;
             try{
                 tempValue = ConnectionHandler.GetInstance().modbus.Read(ConnectionHandler.GetInstance().slaveID, ucParm._Size, ucParm.type, ucParm.register);
             
             
-            start =  "Read by Modbus: " + ((ucParm.type == Privoza.ModbusIf.RegisterType.HoldingRegister) ? "Holding" : "Input" );
-            middle = "', " + "value: '" + tempValue + "'";
-            end = " '";
             // Example: holding register 40 read as 3.5 gives "Read by Modbus: Holding '40', value:
             // '3.5'". Every non-holding type is labelled Input.
-            string rMessage = start + end + ucParm.register + middle;
+            string rMessage = "Read by Modbus: " + ((ucParm.type == Privoza.ModbusIf.RegisterType.HoldingRegister) ? "Holding" : "Input") + " '" + ucParm.register + "', value: '" + tempValue + "'";
             if (InitialParameterRead)
             {
                 UserControl_Bottom.Append(rMessage);

@@ -310,9 +310,6 @@ namespace IxteFen
                         GuiUpdateAllValues();
                     }
                 }
-                else
-                {
-                }
             }
             catch (System.FormatException) {
                 MessageBox.Show("ERROR: Store failed. One or more parameters have invalid format or are empty");
@@ -717,10 +714,7 @@ namespace IxteFen
                 {
                     // Formatted with the current culture, so the decimal separator in the log
                     // follows the Windows settings.
-                    string var = string.Format("{0}",
-                        ucParm.GetValueRead());
-
-                    LogList.Add(var);
+                    LogList.Add(string.Format("{0}", ucParm.GetValueRead()));
                 }
             }
         }
@@ -791,8 +785,7 @@ namespace IxteFen
 
                 foreach (UserControl_Parameter ucParm in panel_ReadData.Controls)
                 {
-                    float v = connectionHandler.ReadParameterByModbus(ucParm);
-                    ucParm.SetValueAndDivide(v);
+                    ucParm.SetValueAndDivide(connectionHandler.ReadParameterByModbus(ucParm));
 
                     GuiUpdateChartValues(ucParm, update_graphs);
                     GuiUpdateLogValues(ucParm, LogList, update_log);
@@ -870,26 +863,26 @@ namespace IxteFen
             const int Y_incr = 23;
             foreach (var element in xmlDoc.Root.Elements())
             {
-                string Type = (element.Attribute("Type").Value.ToString());
-                string Register = (element.Attribute("Register").Value.ToString());
-                string Value = (element.Attribute("Value").Value.ToString());
-                string ID = (element.Attribute("ID").Value.ToString());
-                string Unit = (element.Attribute("Unit").Value.ToString());
-                string Name = (element.Attribute("Name").Value.ToString());
-                string Size = (element.Attribute("Size").Value.ToString());
-                string Tab = (element.Attribute("Tab").Value.ToString());
-                float Value_Float = float.Parse(element.Attribute("Value").Value.ToString());
-                float Div = float.Parse(element.Attribute("Div").Value.ToString());
-                bool wr = (element.Attribute("Set").Value.ToString().Equals("1") ? true : false);
+                string Type = element.Attribute("Type").Value;
+                string Register = element.Attribute("Register").Value;
+                string Value = element.Attribute("Value").Value;
+                string ID = element.Attribute("ID").Value;
+                string Unit = element.Attribute("Unit").Value;
+                string Name = element.Attribute("Name").Value;
+                string Size = element.Attribute("Size").Value;
+                string Tab = element.Attribute("Tab").Value;
+                float Value_Float = float.Parse(Value);
+                float Div = float.Parse(element.Attribute("Div").Value);
+                bool wr = element.Attribute("Set").Value.Equals("1");
                 string Group = "";
                 if (element.Attribute("Group") != null)
                 {
-                    Group = element.Attribute("Group").Value.ToString();
+                    Group = element.Attribute("Group").Value;
                 }
                 string Color = "";
                 if (element.Attribute("Color") != null)
                 {
-                    Color = element.Attribute("Color").Value.ToString();
+                    Color = element.Attribute("Color").Value;
                 }
 
                 //If ID is empty, make it the ID equal to Register

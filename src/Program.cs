@@ -13,7 +13,7 @@ namespace IxteFen
         static void Main()
         {
             // The instance is created before the form starts and is not used again here.
-            ConnectionHandler ConnectionHandler1 = new ConnectionHandler();
+            new ConnectionHandler();
 
             Application.EnableVisualStyles();
             // Must run before any window is created, otherwise WinForms throws.

@@ -494,8 +494,7 @@ namespace Privoza
             if (originalType.Equals(typeof(short)))
             {
                 convertData = new UInt16[1];
-                short convert = (short)data;
-                convertData[0] = (UInt16)convert;
+                convertData[0] = (UInt16)(short)data;
             }
             else if (originalType.Equals(typeof(System.UInt16)))
             {
